@@ -1,5 +1,3 @@
-using Infragistics.Win;
-
 namespace Infragistics.Win.UltraWinTabs
 {
 	/// <summary>
@@ -60,10 +58,12 @@ namespace Infragistics.Win.UltraWinTabs
 		// Makes the holder on first use, against the shared appearances.
 		private AppearanceHolder GetHolder( ref AppearanceHolder holder )
 		{
+			// The settings' collection never changes, so the holder is set against it once.
 			if ( holder == null )
+			{
 				holder = new AppearanceHolder( );
-
-			holder.Collection = this.appearances;
+				holder.Collection = this.appearances;
+			}
 
 			return holder;
 		}
