@@ -716,13 +716,11 @@ namespace Infragistics.Win.UltraWinTabs
 
 			if ( !appearance.HasPropertyBeenSet( AppearancePropFlags.ForeColor ) && (requestedProps & AppearancePropFlags.ForeColor) != 0 )
 			{
-				TabInfo ti = this.TabInfo;
-
 				// In the VisualStudio tab style, unselected tabs with no explicit ForeColor get
 				// GrayText. This test uses the tab's real selection through IsSelected, not the
 				// tabState argument. A caller that passes Selected for a tab that is not
 				// TabInfo.SelectedTab still gets GrayText.
-				if ( ti != null && ti.Settings.TabStyleResolved == TabStyle.VisualStudio && false == this.IsSelected )
+				if ( tabInfo != null && tabInfo.Settings.TabStyleResolved == TabStyle.VisualStudio && false == this.IsSelected )
 					appearance.ForeColor = SystemColors.GrayText;
 				else
 					appearance.ForeColor = SystemColors.ControlText;
